@@ -92,16 +92,22 @@ namespace Number_Guesser
 			}
 			// end
 
-			// overflow exception handling
+			// overflow and format exception handling
 			try
 			{
-				// A number too large for an int throws OverflowException here, so the player sees
-				// a message instead of a crash.
+				// A number too large for an int throws OverflowException here, and text that is not a
+				// plain number throws FormatException, so the player sees a message instead of a crash.
+				int.Parse(txtMin.Text);
 				int.Parse(txtMax.Text);
 			}
 			catch (OverflowException)
 			{
-				MessageBox.Show(this, "Maximum number must be less than: " + int.MaxValue, "Number Guesser", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(this, "Minimum and maximum numbers must be less than: " + int.MaxValue, "Number Guesser", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show(this, "The minimum and maximum must be whole numbers.", "Number Guesser", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 			// end

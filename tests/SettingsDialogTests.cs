@@ -126,6 +126,8 @@ namespace Number_Guesser.Tests
 
 		[TestCase("", "42")]
 		[TestCase("7", "2147483648")]
+		[TestCase("2147483648", "42")]
+		[TestCase("abc", "42")]
 		[TestCase("42", "42")]
 		public void SaveRefusesBadNumbers(string min, string max)
 		{
